@@ -6,11 +6,6 @@ using UnityEngine;
 /// </summary>
 public partial class CameraCutData : MonoBehaviour
 {
-    /// <summary>アイテム名とイメージのパスをまとめたもの</summary>
-    public Dictionary<ItemName, string[]> ItemImagePathList;
-    /// <summary>ギミックとそのオブジェクトをまとめたもの</summary>
-    public Dictionary<Gimmick, GameObject> GimmickList;
-
     /// <summary>
     /// ItemImagePathListのInitialize
     /// </summary>

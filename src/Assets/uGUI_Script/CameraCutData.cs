@@ -1,98 +1,22 @@
 using UnityEngine;
 using System.Collections.Generic;
-using TouchScript.Gestures.TransformGestures;
-using TouchScript.Gestures;
 
 public partial class CameraCutData : MonoBehaviour {
 
-	//全カメラ位置情報を保存するクラス
-	public class CameraCutOneUnit{
-		public Vector3 CameraPosition;
-		public Quaternion CameraRotation;
-		public SceneCutTags Scene;
-		public bool CameraPositionChangeFlag;
-		public bool CameraRotationChangeFlag;
-
-		//カメラ振動後の位置を戻すためモードを制御する
-		public bool CameraShakeFlag;
-		public bool CameraShake2Flag;
-		public bool CameraShake3Flag;
-		public CameraSwingMode ffShakeZ;
-		public CameraSwingMode ffShakeY;
-		public CameraSwingMode ffShakeX;
-		public float ShakeGoalZ;
-		public float ShakeGoalZ1;
-		public float ShakeGoalZ2;
-		public float ShakeGoalZ3;
-		public float ShakeGoalY;
-		public float ShakeGoalY1;
-		public float ShakeGoalY2;
-		public float ShakeGoalY3;
-		public float ShakeGoalX;
-		public float ShakeGoalX1;
-		public float ShakeGoalX2;
-		public float ShakeGoalX3;
-		public float ShakeSpeedZ;
-		public float ShakeSpeedZ1;
-		public float ShakeSpeedZ2;
-		public float ShakeSpeedZ3;
-		public float ShakeSpeedY;
-		public float ShakeSpeedY1;
-		public float ShakeSpeedY2;
-		public float ShakeSpeedY3;
-		public float ShakeSpeedX;
-		public float ShakeSpeedX1;
-		public float ShakeSpeedX2;
-		public float ShakeSpeedX3;
-		public float InitZ;
-		public float InitY;
-		public float InitX;
-
-		//オブジェクト回転用モードを制御
-		public bool ObjectRotationFlag;
-		public bool ObjectRotationLeftFlag;
-		public bool ObjectRotationRightFlag;
-		public bool ObjectRotationFrontFlag;
-		public bool ObjectRotationBackFlag;
-
-		//カメラ回転用モードを制御
-		public bool CameraRotationFlag;
-		public bool CameraRotationLeftFlag;
-		public bool CameraRotationRightFlag;
-		public bool CameraRotationFrontFlag;
-		public bool CameraRotationBackFlag;
-
-		//再生された場合のセリフとタイムライン
-		public string Comment;
-		public bool CommentPlayedFlag;
-		public int Timeline;
-
-		//オブジェクトが有効化された場合の画像変更用
-		public bool TextureChange;
-		public string[] TextureNames;
-
-		//オブジェクト回転用
-		public bool RotationSpeed;
-		public float RotLeftRotationSpeed;
-		public float RotRightRotationSpeed;
-		public float RotFrontRotationSpeed;
-		public float RotBackRotationSpeed;
-
-		//カーソルタグ
-		public Dictionary<TouchColliderTagName,bool> ColliderList; 
-		public CameraCutOneUnit(){
-			ColliderList = new Dictionary<TouchColliderTagName,bool>();
-		}
+	//他のスクリプトのStartより先にデータを組み立てます
+	void Awake () {
+		CfgItemSlot = new ItemSlot();
+		InitializeTouchColliderList();
+		InitializeItemImagePathList();
+		InitializeGimmickList();
+		InitializeImage2DpathList();
+		InitializeDynamicItemList();
+		InitializeCameraCutUnits();
+		SetOffSet();
+		LoadItemSlots();
+		ResumeSaveData();
 	}
 
-	//カメラ制御データの配列（カメラリモートを用いる場合注意）
-	public CameraCutOneUnit[] CameraCutUnits;
-
-	//タッチコライダーの位置をリストで管理するのに必要
-	public Dictionary<TouchColliderTagName,GameObject> TouchColliderList;
-
-	CameraWork _cameraWork;
-	SoundEffectManager _soundEffect;
 	// Use this for initialization
 	void Start () {
 		_cameraWork = GameObject.Find("Main Camera").GetComponent<CameraWork>();

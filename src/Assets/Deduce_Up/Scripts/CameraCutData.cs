@@ -3,9 +3,6 @@ using System.Collections.Generic;
 
 public partial class CameraCutData : MonoBehaviour
 {
-    public Dictionary<Image2D, string> Image2DpathList = null;
-    public Dictionary<DynamicItem, GameObject> DynamicItemList = null;
-
     private void InitializeImage2DpathList()
     {
         Image2DpathList = new Dictionary<Image2D, string>();

@@ -4,13 +4,6 @@ using UnityEngine.SceneManagement;
 
 public partial class CameraCutData : MonoBehaviour 
 {
-    public CameraCutOneUnit[] CameraCutUnits;
-    	
-	public Dictionary<DynamicItem, GameObject> DynamicItemList;
-	public ItemSlot CfgItemSlot;
-
-    private CameraWork _cameraWork;
-    private SoundEffectManager _soundEffect;
     	
 	public void DO_FLAG_ACTION(int argFlagNo)
 	{

@@ -4,15 +4,6 @@ using UnityEngine;
 public partial class CameraCutData : MonoBehaviour
 {
 	/// <summary>
-	/// Camera Cut Units
-	/// </summary>
-	public CameraCutOneUnit[] CameraCutUnits;
-	/// <summary>
-	/// 動くアイテム
-	/// </summary>
-	public Dictionary<DynamicItem, GameObject> DynamicItemList;
-
-	/// <summary>
 	/// フラグ１つずつ調整
 	/// </summary>
 	private void ResumeSaveData()
