@@ -49,8 +49,11 @@ public static class Player
                 Host.Tap(argument);
                 break;
             case "press":
-                if (!Host.Press(argument, words.Length > 2 ? words[2] : null)) { Console.WriteLine("no active button: " + argument); }
-                break;
+                Host.Frame(() =>
+                {
+                    if (!Host.Press(argument, words.Length > 2 ? words[2] : null)) { Console.WriteLine("no active button: " + argument); }
+                });
+                return;
             case "wait":
                 for (float t = 0; t < float.Parse(argument, CultureInfo.InvariantCulture); t += Host.FrameTime) { Host.Frame(); }
                 break;

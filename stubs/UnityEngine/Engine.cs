@@ -294,8 +294,8 @@ namespace UnityEngine
 
         public static void RegisterScene(string name, Action build) { scenes[name] = build; }
 
-        // One frame: a scene asked for is loaded, then Start, Update, Invoke and tweens run.
-        public static void Frame()
+        // One frame: Start, the UI's input, Update, Invoke and tweens; a scene asked for loads at either end.
+        public static void Frame(Action input = null)
         {
             Time.deltaTime = FrameTime;
             if (pendingScene != null) { Load(); }
@@ -304,6 +304,7 @@ namespace UnityEngine
                 behaviour.started = true;
                 behaviour.Call("Start");
             }
+            input?.Invoke();
             foreach (MonoBehaviour behaviour in Behaviours().Where(b => b.started && Live(b))) { behaviour.Call("Update"); }
             foreach (Pending invoke in invokes.ToList())
             {
@@ -315,6 +316,7 @@ namespace UnityEngine
             iTween.Step(FrameTime);
             Input.clicked = false;
             Input.target = null;
+            if (pendingScene != null) { Load(); }
         }
 
         public static void Tap(string tag)
