@@ -2,13 +2,13 @@
 // nothing is drawn, the host's `show` lists them.
 namespace UnityEngine.UI
 {
-    public class Image : Behaviour
+    public class Image : Component
     {
         public Sprite sprite;
         public Color color = new Color(1.0f, 1.0f, 1.0f);
     }
 
-    public class Text : Behaviour
+    public class Text : Component
     {
         public string text = string.Empty;
     }
