@@ -76,6 +76,19 @@ public static class Player
         new GameObject("MainMenuManager").AddComponent<MainMenuManager>();
         new GameObject("TitleRotateSoundManager").AddComponent<TitleRotateSoundManager>();
         new GameObject("GeneralGuideManager").AddComponent<GeneralGuideManager>();
+        Hold("Canvas_MainMenu", "MAINMENU_BUTTON_START_TEXT", "Panel_MAINMENU_CONTINUE", "Panel_MAINMENU_CONFIRM", "Panel_MAINMENU_SELECT");
+        Hold("Panel_MAINMENU_CONTINUE", "CONTINUE_BUTTON_NEWGAME_TEXT", "CONTINUE_BUTTON_RESUME_TEXT");
+        Hold("Panel_MAINMENU_CONFIRM", "CONFIRM_TEXT_CUTTEXT_CENTER", "CONFIRM_BUTTON_OK_TEXT");
+        Hold("Panel_MAINMENU_SELECT", "SELECT_TEXT_CUTTEXT_CENTER", "SELECT_BUTTON_YES_TEXT", "SELECT_BUTTON_NO_TEXT");
+        Hold("Canvas_GeneralGuide", "Panel_General_Menu", "Panel_General_Howto", "Panel_General_Credits", "Panel_General_Privacy");
+        Hold("Panel_General_Menu", "GMENU_BUTTON_howto_Text", "GMENU_BUTTON_credits_Text", "GMENU_BUTTON_privacy_Text");
+        Hold("Panel_General_Howto", "GHOWTO_TEXT_CUTTEXT_CENTER");
+        Hold("Panel_General_Howto", Numbered("GHOWTO_PAGE_CIRCLE_CC", 5));
+        Hold("Panel_General_Howto", Numbered("GHOWTO_PAGE_CIRCLE_NC", 5));
+        Hold("Panel_General_Credits", "GCREDITS_TEXT_CUTTEXT_CENTER");
+        Hold("Panel_General_Credits", Numbered("GCREDITS_PAGE_CIRCLE_CC", 5));
+        Hold("Panel_General_Credits", Numbered("GCREDITS_PAGE_CIRCLE_NC", 5));
+        Hold("Panel_General_Privacy", "GPRIVACY_ScrollView_EN", "GPRIVACY_ScrollView_JP");
     }
 
     static void GameMain()
@@ -97,11 +110,39 @@ public static class Player
         new GameObject("GameManager").AddComponent<CameraCutData>();
         new GameObject("Main Camera").AddComponent<CameraWork>();
         new GameObject("HintManager").AddComponent<HintManager>();
+        Hold("Canvas_GIMMICK_LIVING_TV", "GIMMICK_LIVING_TV_BUTTON_DIAL_UPPER", "GIMMICK_LIVING_TV_BUTTON_DIAL_LOWER");
+        Hold("Canvas_GIMMICK_KITCHEN_TOASTER", Numbered("GIMMICK_KITCHEN_TOASTER_BUTTON_", 8));
+        Hold("Canvas_GIMMICK_UPSTAIRS_BOX", Numbered("GIMMICK_UPSTAIRS_BOX_BUTTON_", 3));
+        Hold("Canvas_GIMMICK_UPSTAIRS_CLOCK", "GIMMICK_UPSTAIRS_CLOCK_ARROW_SHORT", "GIMMICK_UPSTAIRS_CLOCK_ARROW_LONG");
+        foreach (string color in new[] { "G", "R", "Y" })
+        {
+            Hold("Canvas_GIMMICK_STUDY_BOOKSHELF", Numbered("GIMMICK_STUDY_BOOKSHELF_BUTTON_" + color + "_", 3));
+        }
+        Hold("Canvas_Hint", "Panel_Hint_Menu", "Panel_Hint_Text");
+        Hold("Panel_Hint_Menu", "HINT_BUTTON_ADS_Text");
+        Hold("Panel_Hint_Text", "HINT_TEXT_CUTTEXT_CENTER");
     }
 
     static void Ending()
     {
         new GameObject("SoundEffectManager").AddComponent<SoundEffectManager>();
-        new GameObject("EndingManager").AddComponent<EndingManager>();
+        EndingManager ending = new GameObject("EndingManager").AddComponent<EndingManager>();
+        ending.audioClip1 = new AudioClip { name = "ending_music_first_play" };
+        ending.audioClip2 = new AudioClip { name = "ending_music_second_play" };
+        Hold("Canvas_ITEM", "ITEM_TEXT_ONELINE");
+    }
+
+    // Puts under a canvas or panel that a script hides the objects that the scripts find in it.
+    static void Hold(string parent, params string[] children)
+    {
+        Transform holder = GameObject.Find(parent).transform;
+        foreach (string child in children) { new GameObject(child).transform.parent = holder; }
+    }
+
+    static string[] Numbered(string prefix, int count)
+    {
+        string[] names = new string[count];
+        for (int i = 0; i < count; i++) { names[i] = prefix + i; }
+        return names;
     }
 }

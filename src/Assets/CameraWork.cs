@@ -444,7 +444,7 @@ public class CameraWork : MonoBehaviour
                 IS_REACTION_SUCCESS = false;
             }
 
-            else if (_cameraCutData.CfgItemSlot.ItemSlotUnit[buttonIndex] == ItemName.None)
+            else if (_cameraCutData.CfgItemSlot.ItemSlotUnit[buttonIndex] == ItemName.None || _cameraCutData.CfgItemSlot.SelectedItem == -1)
             {
                 IS_REACTION_SUCCESS = false;
             }

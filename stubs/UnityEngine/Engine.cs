@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine): not Unity, and no renderer. It does on the console
-// only what the game's scripts call: objects and components, the life cycle, Find, SendMessage,
+// only what the game's scripts call: objects and components under their parents, the life cycle, Find, SendMessage,
 // Invoke, scenes, a tap's raycast, frame time, PlayerPrefs kept in a file and the system language.
 // Host is the part that the host program (the Player) drives.
 using System;
@@ -41,6 +41,7 @@ namespace UnityEngine
 
         public Transform transform { get; }
         public bool activeSelf { get; private set; } = true;
+        public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         public void SetActive(bool value)
         {
@@ -75,10 +76,10 @@ namespace UnityEngine
             }
         }
 
-        // The active object of that name; where none of that name exists at all, the scene's content.
+        // The object of that name that is active in the hierarchy; where none of that name exists at all, the scene's content.
         public static GameObject Find(string name)
         {
-            GameObject found = Host.objects.FirstOrDefault(o => o.name == name && o.activeSelf);
+            GameObject found = Host.objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy);
             if (found == null && !Host.objects.Any(o => o.name == name)) { found = new GameObject(name); }
             return found;
         }
@@ -117,6 +118,7 @@ namespace UnityEngine
     {
         public Vector3 position;
         public Quaternion rotation;
+        public Transform parent;
     }
 
     public class RectTransform : Transform { }
@@ -201,7 +203,7 @@ namespace UnityEngine
         public static bool Raycast(Ray ray, out RaycastHit hitInfo)
         {
             hitInfo = new RaycastHit();
-            if (ray.target == null || ray.target.destroyed || !ray.target.activeSelf) { return false; }
+            if (ray.target == null || ray.target.destroyed || !ray.target.activeInHierarchy) { return false; }
             hitInfo.collider = ray.target.GetComponent<Collider>();
             return true;
         }
@@ -319,7 +321,7 @@ namespace UnityEngine
         public static void Tap(string tag)
         {
             Input.clicked = true;
-            Input.target = objects.FirstOrDefault(o => o.tag == tag && o.activeSelf);
+            Input.target = objects.FirstOrDefault(o => o.tag == tag && o.activeInHierarchy);
         }
 
         // A UI button: the public method on the script of an active object that has it.
@@ -338,7 +340,7 @@ namespace UnityEngine
 
         public static IEnumerable<string> Show()
         {
-            foreach (GameObject o in objects.Where(o => o.activeSelf).ToList())
+            foreach (GameObject o in objects.Where(o => o.activeInHierarchy).ToList())
             {
                 foreach (Component component in o.components)
                 {
@@ -350,12 +352,13 @@ namespace UnityEngine
 
         internal static void Wake(GameObject gameObject)
         {
-            if (loading || gameObject.destroyed || !gameObject.activeSelf) { return; }
+            if (loading || gameObject.destroyed || !gameObject.activeInHierarchy) { return; }
             foreach (MonoBehaviour behaviour in gameObject.components.OfType<MonoBehaviour>().Where(b => !b.awoken).ToList())
             {
                 behaviour.awoken = true;
                 behaviour.Call("Awake");
             }
+            foreach (GameObject child in objects.Where(o => o.transform.parent == gameObject.transform).ToList()) { Wake(child); }
         }
 
         internal static void Remove(GameObject gameObject)
@@ -376,9 +379,9 @@ namespace UnityEngine
         }
 
         private static bool Live(MonoBehaviour behaviour) =>
-            behaviour.gameObject.activeSelf && !behaviour.gameObject.destroyed;
+            behaviour.gameObject.activeInHierarchy && !behaviour.gameObject.destroyed;
 
         private static List<MonoBehaviour> Behaviours() =>
-            objects.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+            objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
     }
 }

@@ -25,6 +25,8 @@ public class GuideTests : GameTest
         Assert.DoesNotContain(last, TextOf(text));
         Run("press " + panel + "_OnClick_Return");
         Assert.NotNull(Shown("Panel_General_Menu"));
+        Assert.Null(Shown(text));
+        Run("press SMENU_OnClick_" + panel);
         Assert.Contains(first, TextOf(text));
     }
 
@@ -34,10 +36,11 @@ public class GuideTests : GameTest
     public void TextsFollowTheSystemLanguageAndPrivacyHidesTheOther(string lang, string shown, string hidden, string howto)
     {
         Environment.SetEnvironmentVariable("LANG", lang);
-        Run("scene title", "press OnClick_GeneralGuideIcon", "press SMENU_OnClick_PRIVACY");
+        Run("scene title", "press OnClick_GeneralGuideIcon");
+        Assert.Equal(howto, TextOf("GMENU_BUTTON_howto_Text"));
+        Run("press SMENU_OnClick_PRIVACY");
         Assert.NotNull(Shown("GPRIVACY_ScrollView_" + shown));
         Assert.Null(Shown("GPRIVACY_ScrollView_" + hidden));
-        Assert.Equal(howto, TextOf("GMENU_BUTTON_howto_Text"));
         Run("press PRIVACY_OnClick_Return");
         Assert.Null(Shown("Panel_General_Privacy"));
         Run("press SMENU_OnClick_Return");

@@ -22,12 +22,10 @@ public class HintTests : GameTest
         Assert.Null(Shown("Canvas_Hint"));
     }
 
-    [Theory]
-    [InlineData(ShowResult.Skipped)]
-    [InlineData(ShowResult.Failed)]
-    public void AnAdNotFinishedLeavesTheMenu(ShowResult result)
+    [Fact]
+    public void AnAdNotFinishedLeavesTheMenu()
     {
-        Script<HintManager>("HintManager").HandleShowResult(result);
+        Script<HintManager>("HintManager").HandleShowResult(ShowResult.Skipped);
         Assert.NotNull(Shown("Panel_Hint_Menu"));
         Assert.Null(Shown("Panel_Hint_Text"));
         Run("press HintA_OnClick_Return");

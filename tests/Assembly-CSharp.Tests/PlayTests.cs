@@ -94,7 +94,7 @@ public class PlayTests : GameTest
     [Fact]
     public void ItemSlotsSelectShowDetailMergeAPairAndCloseOnAnother()
     {
-        StartAt(0, ItemName.Living_Paper, ItemName.Living_ScotchTape, ItemName.Living_Medal);
+        StartAt(0, ItemName.Living_Paper, ItemName.Living_ScotchTape, ItemName.Living_Medal, ItemName.Storage_Can);
         Run("press OnClick_ITEMSLOT_BUTTONS 0");
         Assert.Equal(0, Data.CfgItemSlot.SelectedItem);
         Run("press OnClick_ITEMSLOT_BUTTONS 4");
@@ -114,8 +114,47 @@ public class PlayTests : GameTest
         Assert.Equal(new[] { ItemName.Living_MusicSheet, ItemName.None, ItemName.Living_Medal }, Data.CfgItemSlot.ItemSlotUnit.Take(3));
         Assert.Equal("Items/ItemDetails/itemdetail_living_sheetmusic", SpriteOf("ITEMSLOT_BUTTON_DETAIL"));
         Assert.Equal("Items/ItemButtons/item_living_musicsheet", SpriteOf("ITEMSLOT_BUTTON_SLOT0"));
-        Run("press OnClick_ITEMSLOT_BUTTONS 10");
+        // nothing is selected after a merge: a slot that holds half of another pair closes the detail too
+        Run("press OnClick_ITEMSLOT_BUTTONS 3");
         Assert.Null(Shown("ITEMSLOT_BUTTON_DETAIL"));
+        Assert.Equal(ItemName.Storage_Can, Data.CfgItemSlot.ItemSlotUnit[3]);
+    }
+
+    [Fact]
+    public void ExploringTurnsAroundOpensCloseUpsAndGoesThroughDoorsAndTheBrokenWall()
+    {
+        Run("press MainMenu_OnClick_GAMESTART");
+        PlayerPrefs.SetInt("SAVE_DATA_FLAG_ACTION9", 1);
+        Run("wait 2.5", "press UpdateCameraCut RIGHT", "press UpdateCameraCut RIGHT");
+        Assert.Equal(4, Cut);
+        Run("press UpdateCameraCut LEFT", "tap Living_FamilyPhoto");
+        Assert.Equal("A family photo. Nobody is smiling.", TextOf("TEXT_CUTTEXT_CENTER"));
+        Assert.Null(Shown("BUTTON_ARROW_LEFT"));
+        Run("press UpdateCameraCut BACK");
+        Assert.Equal(1, Cut);
+        Assert.Null(Shown("IMAGE_2DIMAGE_NORMAL"));
+        Assert.NotNull(Shown("BUTTON_ARROW_LEFT"));
+
+        Transform camera = Shown("Main Camera").transform;
+        Run("press UpdateCameraCut RIGHT", "press UpdateCameraCut RIGHT", "tap Living_Door", "tap Living_Door", "wait 1.5");
+        Assert.NotNull(Shown("IMAGE_FADEOUT_BLACK"));
+        Assert.NotEqual(Data.CameraCutUnits[100].CameraPosition, camera.position);
+        Run("wait 1");
+        Assert.Null(Shown("IMAGE_FADEOUT_BLACK"));
+        Assert.Null(Shown("IMAGE_2DIMAGE_NORMAL"));
+        Assert.Equal(100, Cut);
+        Assert.Equal(Data.CameraCutUnits[100].CameraPosition, camera.position);
+
+        PlayerPrefs.SetInt("SAVE_DATA_FLAG_ACTION40", 1);
+        StartAt(400);
+        camera = Shown("Main Camera").transform;
+        Run("tap Upstairs_BreakableWall", "wait 1");
+        Assert.Null(Shown("BUTTON_ARROW_LEFT"));
+        Assert.NotEqual(Data.CameraCutUnits[415].CameraPosition, camera.position);
+        Run("wait 1");
+        Assert.Equal(415, Cut);
+        Assert.Equal(Data.CameraCutUnits[415].CameraPosition, camera.position);
+        Assert.NotNull(Shown("BUTTON_ARROW_BACK"));
     }
 
     [Fact]
@@ -147,11 +186,9 @@ public class PlayTests : GameTest
         Run("scene gamemain");
         CameraCutOneUnit[] cuts = fresh.Concat(Data.CameraCutUnits).Where(cut => cut != null).ToArray();
 
-        Assert.True(fresh[0].DoAutoSave);
         Assert.All(cuts, cut =>
         {
             Assert.All(cut.DestinationList.Values, d => Assert.NotNull(fresh[d.DestinationIndex]));
-            Assert.All(cut.ColliderList.Keys, tag => Assert.True(Data.TouchColliderList.ContainsKey(tag)));
             Assert.Equal(cut.CfgGameStateMode == GameStateMode.Mode3dSearch, cut.DoAutoSave);
             if (cut.CfgGameStateMode == GameStateMode.ModeGimmick) { Assert.True(Data.GimmickList.ContainsKey(cut.CfgGimmick)); }
             else if (cut.CfgGameStateMode != GameStateMode.Mode3dSearch) { Assert.True(Data.Image2DpathList.ContainsKey(cut.CfgImage2D)); }

@@ -23,9 +23,12 @@ public class RuleTests : GameTest
     public void OneSoundEffectManagerIsKeptAcrossScenes()
     {
         SoundEffectManager kept = Script<SoundEffectManager>("SoundEffectManager");
-        Run("scene gamemain");
+        Run("scene gamemain", "scene title");
         Assert.Same(kept, Script<SoundEffectManager>("SoundEffectManager"));
-        Run("scene ending");
-        Assert.Same(kept, Script<SoundEffectManager>("SoundEffectManager"));
+        // the title's own manager is gone: with the kept one hidden, none is left
+        kept.gameObject.SetActive(false);
+        GameObject other = Shown("SoundEffectManager");
+        kept.gameObject.SetActive(true);
+        Assert.Null(other);
     }
 }
