@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine): not Unity, and no renderer. It does on the console
-// only what the game's scripts call: objects and components under their parents, the life cycle, Find, SendMessage,
-// Invoke, scenes, a tap's raycast, frame time, PlayerPrefs kept in a file and the system language.
+// only what the game's scripts call: objects and components under their parents, the life cycle,
+// Find, SendMessage, Invoke, scenes, a tap's raycast, frame time, PlayerPrefs kept in a file and the
+// system language.
 // Host is the part that the host program (the Player) drives.
 using System;
 using System.Collections.Generic;
