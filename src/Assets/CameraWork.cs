@@ -387,7 +387,7 @@ public class CameraWork : MonoBehaviour
         TOUCH_OPERATION_ENABLED = false;
 
         iTween.ValueTo(gameObject, iTween.Hash(
-            "from", 0,
+            "from", 0.0f,
             "to", 1.0f,
             "time", argAutoModeDisplayTime,
             "onUpdate", "ON_UPDATE_iTween_MODE2DUP_AUTO",

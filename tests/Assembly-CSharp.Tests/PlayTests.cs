@@ -158,11 +158,27 @@ public class PlayTests : GameTest
     }
 
     [Fact]
+    public void ThePhoneGivesTheHandleOnlyOnceTheMirrorShowsTheNumber()
+    {
+        StartAt(200, ItemName.Storage_DustCloth);
+        Run("tap Corridor1f_Phone", "tap Corridor1f_Phone", "wait 2.5");
+        Assert.Equal("You lift the receiver, but you don't know the number to call.", TextOf("TEXT_CUTTEXT_CENTER"));
+        Assert.False(Flag(22));
+
+        Run("press UpdateCameraCut BACK", "press UpdateCameraCut BACK", "tap Corridor1f_Mirror", "press OnClick_ITEMSLOT_BUTTONS 0",
+            "tap Corridor1f_Mirror", "wait 1.5", "press UpdateCameraCut BACK", "press UpdateCameraCut BACK",
+            "tap Corridor1f_Phone", "tap Corridor1f_Phone", "wait 2.5");
+        Assert.True(Flag(21) && Flag(22));
+        Assert.True(Data.CfgItemSlot.CheckExistenceItem(ItemName.Corridor1f_Handle));
+    }
+
+    [Fact]
     public void AGameLoadedAgainResumesAtTheLastPlaceWithItsItemsAndChanges()
     {
         Run("press MainMenu_OnClick_GAMESTART", "wait 2.5", "tap Living_Cushion", "tap Living_Cushion", "wait 1.5",
             "press UpdateCameraCut BACK", "press UpdateCameraCut BACK", "press UpdateCameraCut RIGHT");
         Assert.Equal(1, Cut);
+        PlayerPrefs.SetInt("SAVE_DATA_FLAG_ACTION21", 1);
         PlayerPrefs.SetInt("SAVE_DATA_FLAG_ACTION26", 1);
         PlayerPrefs.SetInt("SAVE_DATA_FLAG_ACTION40", 1);
 
@@ -172,6 +188,7 @@ public class PlayTests : GameTest
         Assert.Equal("Items/ItemButtons/item_living_medal", SpriteOf("ITEMSLOT_BUTTON_SLOT0"));
         Run("press UpdateCameraCut LEFT", "tap Living_Cushion", "tap Living_Cushion");
         Assert.Equal(12, Cut);
+        Assert.Equal(209, Data.CameraCutUnits[208].DestinationList["Corridor1f_Phone"].DestinationIndex);
         Assert.Equal(411, Data.CameraCutUnits[409].DestinationList["Upstairs_StudyDoor"].DestinationIndex);
         Assert.Equal(TransitionMode.Move3dSmooth, Data.CameraCutUnits[400].DestinationList["Upstairs_BreakableWall"].CfgTransitionMode);
     }

@@ -288,7 +288,8 @@ public partial class CameraCutData : MonoBehaviour
         Text(212, 205, "手すりの棒が一本ぐらついている", "One rail of the banister is loose.");
         Auto(206, 205, Image2D.Corridor1f_WoodenStick_Get, 207, SE.corridor1f_saw);
         Item(207, 205, Image2D.Corridor1f_ItemWoodenStick, ItemName.Corridor1f_WoodenStick, 38);
-        Touch(208, Tag.Corridor1f_Phone, 209);
+        Touch(208, Tag.Corridor1f_Phone, 224); //鏡の番号を見るまで(フラグ21で209へ)
+        Text(224, 208, "受話器を取ったが、どこにかければいいかわからない", "You lift the receiver, but you don't know the number to call.");
         Auto(209, 208, Image2D.Corridor1f_PhoneGimmickClear_A, 210, SE.corridor1f_phone_clear);
         Auto(210, 208, Image2D.Corridor1f_PhoneGimmickClear_B, 211, SE.corridor1f_phone_open);
         Item(211, 208, Image2D.Corridor1f_ItemHandle, ItemName.Corridor1f_Handle, 22);

@@ -164,6 +164,8 @@ public partial class CameraCutData : MonoBehaviour
 					 _cameraWork.RefreshItemSlotDisplay(ItemName.None);										
 					 DynamicItemList[DynamicItem.Corridor1f_Mirror_Dirty]	.SetActive(false);
 					 DynamicItemList[DynamicItem.Corridor1f_Mirror_Clean]	.SetActive(true);
+					 CameraCutUnits[208].DestinationList.Remove	("Corridor1f_Phone");
+					 CameraCutUnits[208].DestinationList.Add		("Corridor1f_Phone",new DestinationInfo(209, TransitionMode.MoveInstantly, 0.0f));
 			break;
 			case 22: CameraCutUnits[208].ColliderList.Remove	(TouchColliderTagName.Corridor1f_Phone);								
 					 CameraCutUnits[208].DestinationList.Remove	("Corridor1f_Phone");

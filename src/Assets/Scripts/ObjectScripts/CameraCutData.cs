@@ -143,6 +143,8 @@ public partial class CameraCutData : MonoBehaviour
 				CameraCutUnits[213].DestinationList.Remove("Storage_DustCloth_Corridor1f_Mirror");
 				DynamicItemList[DynamicItem.Corridor1f_Mirror_Dirty].SetActive(false);
 				DynamicItemList[DynamicItem.Corridor1f_Mirror_Clean].SetActive(true);
+				CameraCutUnits[208].DestinationList.Remove("Corridor1f_Phone");
+				CameraCutUnits[208].DestinationList.Add("Corridor1f_Phone", new DestinationInfo(209, TransitionMode.MoveInstantly, 0f));
 				break;
 			case 22:
 				//22.廊下１Ｆ　a.電話
