@@ -18,10 +18,10 @@ public class CameraWork : MonoBehaviour
     private GameObject _UI_IMAGE_FADEOUT;
     private GameObject _UI_TEXT_CUTTEXT_CENTER;
     private GameObject _UI_TEXT_ONELINE;
-    private GameObject _IS_ITEMSLOT_IMAGE_BLACK_ALPHA;
-    private GameObject[] _IS_ITEMSLOT_BUTTON_SLOTS;
-    private GameObject _IS_ITEMSLOT_BUTTON_DETAIL;
-    private GameObject _IS_ITEMSLOT_TEXT_ONELINE;
+    private GameObject _UI_ITEMSLOT_IMAGE_BLACK_ALPHA;
+    private GameObject[] _UI_ITEMSLOT_BUTTON_SLOTS;
+    private GameObject _UI_ITEMSLOT_BUTTON_DETAIL;
+    private GameObject _UI_ITEMSLOT_TEXT_ONELINE;
     private bool IS_NOW_MOVE_PROCESSING;
     private bool IS_NOW_ROTATE_PROCESSING;
     private bool IS_NOW_FADEOUT_PROCESSING;
@@ -45,16 +45,16 @@ public class CameraWork : MonoBehaviour
         _UI_IMAGE_2DIMAGE_NORMAL = GameObject.Find("IMAGE_2DIMAGE_NORMAL");
         _UI_TEXT_CUTTEXT_CENTER = GameObject.Find("TEXT_CUTTEXT_CENTER");
         _UI_TEXT_ONELINE = GameObject.Find("TEXT_ONELINE");
-        _IS_ITEMSLOT_IMAGE_BLACK_ALPHA = GameObject.Find("ITEMSLOT_IMAGE_BLACK_ALPHA");
-        _IS_ITEMSLOT_BUTTON_DETAIL = GameObject.Find("ITEMSLOT_BUTTON_DETAIL");
-        _IS_ITEMSLOT_TEXT_ONELINE = GameObject.Find("ITEMSLOT_TEXT_ONELINE");
-        _IS_ITEMSLOT_BUTTON_SLOTS = new GameObject[6];
-        _IS_ITEMSLOT_BUTTON_SLOTS[0] = GameObject.Find("ITEMSLOT_BUTTON_SLOT0");
-        _IS_ITEMSLOT_BUTTON_SLOTS[1] = GameObject.Find("ITEMSLOT_BUTTON_SLOT1");
-        _IS_ITEMSLOT_BUTTON_SLOTS[2] = GameObject.Find("ITEMSLOT_BUTTON_SLOT2");
-        _IS_ITEMSLOT_BUTTON_SLOTS[3] = GameObject.Find("ITEMSLOT_BUTTON_SLOT3");
-        _IS_ITEMSLOT_BUTTON_SLOTS[4] = GameObject.Find("ITEMSLOT_BUTTON_SLOT4");
-        _IS_ITEMSLOT_BUTTON_SLOTS[5] = GameObject.Find("ITEMSLOT_BUTTON_SLOT5");
+        _UI_ITEMSLOT_IMAGE_BLACK_ALPHA = GameObject.Find("ITEMSLOT_IMAGE_BLACK_ALPHA");
+        _UI_ITEMSLOT_BUTTON_DETAIL = GameObject.Find("ITEMSLOT_BUTTON_DETAIL");
+        _UI_ITEMSLOT_TEXT_ONELINE = GameObject.Find("ITEMSLOT_TEXT_ONELINE");
+        _UI_ITEMSLOT_BUTTON_SLOTS = new GameObject[6];
+        _UI_ITEMSLOT_BUTTON_SLOTS[0] = GameObject.Find("ITEMSLOT_BUTTON_SLOT0");
+        _UI_ITEMSLOT_BUTTON_SLOTS[1] = GameObject.Find("ITEMSLOT_BUTTON_SLOT1");
+        _UI_ITEMSLOT_BUTTON_SLOTS[2] = GameObject.Find("ITEMSLOT_BUTTON_SLOT2");
+        _UI_ITEMSLOT_BUTTON_SLOTS[3] = GameObject.Find("ITEMSLOT_BUTTON_SLOT3");
+        _UI_ITEMSLOT_BUTTON_SLOTS[4] = GameObject.Find("ITEMSLOT_BUTTON_SLOT4");
+        _UI_ITEMSLOT_BUTTON_SLOTS[5] = GameObject.Find("ITEMSLOT_BUTTON_SLOT5");
 
         //UI表示の初期状態を設定します。
         _UI_IMAGE_FADEOUT.GetComponent<Image>().color = new Color(1.0f, 1.0f, 1.0f, 0.0f);
@@ -63,9 +63,9 @@ public class CameraWork : MonoBehaviour
         _UI_IMAGE_2DIMAGE_NORMAL.SetActive(false);
         _UI_TEXT_CUTTEXT_CENTER.GetComponent<Text>().text = string.Empty;
         _UI_TEXT_ONELINE.GetComponent<Text>().text = string.Empty;
-        _IS_ITEMSLOT_BUTTON_DETAIL.SetActive(false);
-        _IS_ITEMSLOT_IMAGE_BLACK_ALPHA.SetActive(false);
-        _IS_ITEMSLOT_TEXT_ONELINE.SetActive(false);
+        _UI_ITEMSLOT_BUTTON_DETAIL.SetActive(false);
+        _UI_ITEMSLOT_IMAGE_BLACK_ALPHA.SetActive(false);
+        _UI_ITEMSLOT_TEXT_ONELINE.SetActive(false);
 
         //フラグの初期状態を設定します。
         IS_NOW_MOVE_PROCESSING = false;
@@ -505,9 +505,9 @@ public class CameraWork : MonoBehaviour
 
             if (!IS_REACTION_SUCCESS)
             {
-                _IS_ITEMSLOT_BUTTON_DETAIL.SetActive(false);
-                _IS_ITEMSLOT_TEXT_ONELINE.SetActive(false);
-                _IS_ITEMSLOT_IMAGE_BLACK_ALPHA.SetActive(false);
+                _UI_ITEMSLOT_BUTTON_DETAIL.SetActive(false);
+                _UI_ITEMSLOT_TEXT_ONELINE.SetActive(false);
+                _UI_ITEMSLOT_IMAGE_BLACK_ALPHA.SetActive(false);
                 _cameraCutData.CfgItemSlot.SelectedItem = -1;
                 _cameraCutData.CfgItemSlot.IS_DETAIL_DISPLAY = false;
 
@@ -527,22 +527,22 @@ public class CameraWork : MonoBehaviour
     {
         for (int i = 0; i < _cameraCutData.CfgItemSlot.ItemSlotUnit.Length; i++)
         {
-            _IS_ITEMSLOT_BUTTON_SLOTS[i].GetComponent<Image>().sprite = Resources.Load<Sprite>(_cameraCutData.ItemImagePathList[_cameraCutData.CfgItemSlot.ItemSlotUnit[i]].GetValue(0).ToString());
+            _UI_ITEMSLOT_BUTTON_SLOTS[i].GetComponent<Image>().sprite = Resources.Load<Sprite>(_cameraCutData.ItemImagePathList[_cameraCutData.CfgItemSlot.ItemSlotUnit[i]].GetValue(0).ToString());
             if (i == _cameraCutData.CfgItemSlot.SelectedItem)
             {
-                _IS_ITEMSLOT_BUTTON_SLOTS[i].GetComponent<Image>().color = new Color(0.5f, 0.7f, 0.6f);
+                _UI_ITEMSLOT_BUTTON_SLOTS[i].GetComponent<Image>().color = new Color(0.5f, 0.7f, 0.6f);
             }
             else
             {
-                _IS_ITEMSLOT_BUTTON_SLOTS[i].GetComponent<Image>().color = new Color(1.0f, 1.0f, 1.0f);
+                _UI_ITEMSLOT_BUTTON_SLOTS[i].GetComponent<Image>().color = new Color(1.0f, 1.0f, 1.0f);
             }
         }
         if (_cameraCutData.CfgItemSlot.IS_DETAIL_DISPLAY)
         {
 
-            _IS_ITEMSLOT_BUTTON_DETAIL.SetActive(true);
-            _IS_ITEMSLOT_TEXT_ONELINE.SetActive(true);
-            _IS_ITEMSLOT_IMAGE_BLACK_ALPHA.SetActive(true);
+            _UI_ITEMSLOT_BUTTON_DETAIL.SetActive(true);
+            _UI_ITEMSLOT_TEXT_ONELINE.SetActive(true);
+            _UI_ITEMSLOT_IMAGE_BLACK_ALPHA.SetActive(true);
 
             //矢印UIボタンの有効表示を切り替えます。
             _UI_BUTTON_ARROW_LEFT.SetActive(false);
@@ -551,15 +551,15 @@ public class CameraWork : MonoBehaviour
             _UI_BUTTON_PAGE_LEFT.SetActive(false);
             _UI_BUTTON_PAGE_RIGHT.SetActive(false);
 
-            _IS_ITEMSLOT_BUTTON_DETAIL.GetComponent<Image>().sprite = Resources.Load<Sprite>(_cameraCutData.ItemImagePathList[argItemName].GetValue(1).ToString());
+            _UI_ITEMSLOT_BUTTON_DETAIL.GetComponent<Image>().sprite = Resources.Load<Sprite>(_cameraCutData.ItemImagePathList[argItemName].GetValue(1).ToString());
 
             if (Application.systemLanguage == SystemLanguage.Japanese)
             {
-                _IS_ITEMSLOT_TEXT_ONELINE.GetComponent<Text>().text = "<color=#b6a587>" + _cameraCutData.ItemImagePathList[argItemName].GetValue(2).ToString() + "</color>";
+                _UI_ITEMSLOT_TEXT_ONELINE.GetComponent<Text>().text = "<color=#b6a587>" + _cameraCutData.ItemImagePathList[argItemName].GetValue(2).ToString() + "</color>";
             }
             else if (Application.systemLanguage != SystemLanguage.Japanese)
             {
-                _IS_ITEMSLOT_TEXT_ONELINE.GetComponent<Text>().text = "<color=#b6a587>" + _cameraCutData.ItemImagePathList[argItemName].GetValue(3).ToString() + "</color>";
+                _UI_ITEMSLOT_TEXT_ONELINE.GetComponent<Text>().text = "<color=#b6a587>" + _cameraCutData.ItemImagePathList[argItemName].GetValue(3).ToString() + "</color>";
             }
         }
 

@@ -192,7 +192,7 @@ public class EndingManager : MonoBehaviour {
     }
 
     //------------------------------------------------------------//６秒ごと＆フェードイン＆アウト用イメージ差し替える用関数
-    void START_iTween_IMAGESWAP(float fadeOutTime)
+    void START_iTween_IMAGESWAP(float swapTime)
     {
         if (IS_SWAP_PRIMARY)
         {
@@ -206,7 +206,7 @@ public class EndingManager : MonoBehaviour {
         iTween.ValueTo(this.gameObject,
                        iTween.Hash("from", 0.0f,
                                     "to", 1.0f,
-                                    "time", fadeOutTime,
+                                    "time", swapTime,
                                     "easetype", "easeOutQuad",
                                     "onUpdate", "ON_UPDATE_iTween_IMAGESWAP",
                                     "oncomplete", "ON_COMPLETE_iTween_IMAGESWAP"
@@ -235,8 +235,8 @@ public class EndingManager : MonoBehaviour {
     }
 
 
-    //------------------------------------------------------------//最初のフェードイン処理。adone。
-    void START_iTween_FADEIN(float fadeOutTime)
+    //------------------------------------------------------------//最初のフェードイン処理。
+    void START_iTween_FADEIN(float fadeInTime)
     {
         _ImageAlpha.SetActive(true);
         _ImageAlpha.GetComponent<Image>().color = new Color(1.0f, 1.0f, 1.0f, 1f);         //@表示透明度処理
@@ -244,7 +244,7 @@ public class EndingManager : MonoBehaviour {
         iTween.ValueTo(this.gameObject,
                        iTween.Hash("from", 1.0f,
                                     "to", 0.0f,
-                                    "time", fadeOutTime,
+                                    "time", fadeInTime,
                                     "easetype", "easeOutQuad",
                                     "onUpdate", "ON_UPDATE_iTween_FADEIN",
                                     "oncomplete", "ON_COMPLETE_iTween_FADEIN"
@@ -264,7 +264,7 @@ public class EndingManager : MonoBehaviour {
     }
 
 
-    //------------------------------------------------------------//最後のフェードアウト処理。adone。
+    //------------------------------------------------------------//最後のフェードアウト処理。
     void START_iTween_FADEOUT(float fadeOutTime)
     {
         _ImageAlpha.SetActive(true);                                                                            //@アルファイメージを表示する

@@ -48,13 +48,13 @@ public class gimmick_study_bookshelf : MonoBehaviour
     private void SetEachButtonImages(string bookColor) {
         Image[] buttonObject = new Image[3];
         string colorNormal = string.Empty;
-        string colorDeath = string.Empty;
+        string colorAngle = string.Empty;
         int direction = 0;
 
     	switch(bookColor) {
 	        case "green":
 	            colorNormal = "2dupSprites/gimmicks/study_bookshelf/gimmick_bookshelf_book_green_normal";
-	            colorDeath = "2dupSprites/gimmicks/study_bookshelf/gimmick_bookshelf_book_green_angle";
+	            colorAngle = "2dupSprites/gimmicks/study_bookshelf/gimmick_bookshelf_book_green_angle";
 	            direction = BOOK_BUTTONS[0];
 	            for(int i = 0; i < buttonObject.Length; i += 1){
     	        	buttonObject[i] = GameObject.Find("GIMMICK_STUDY_BOOKSHELF_BUTTON_G_" + i.ToString()).GetComponent<Image>();
@@ -62,7 +62,7 @@ public class gimmick_study_bookshelf : MonoBehaviour
 	            break;
 	        case "red":
 	            colorNormal = "2dupSprites/gimmicks/study_bookshelf/gimmick_bookshelf_book_red_normal";
-	            colorDeath = "2dupSprites/gimmicks/study_bookshelf/gimmick_bookshelf_book_red_angle";
+	            colorAngle = "2dupSprites/gimmicks/study_bookshelf/gimmick_bookshelf_book_red_angle";
 	            direction = BOOK_BUTTONS[1];
 	            for(int i = 0; i < buttonObject.Length; i += 1){
     	        	buttonObject[i] = GameObject.Find("GIMMICK_STUDY_BOOKSHELF_BUTTON_R_" + i.ToString()).GetComponent<Image>();
@@ -70,7 +70,7 @@ public class gimmick_study_bookshelf : MonoBehaviour
 	            break;
 	        case "yellow":
 	            colorNormal = "2dupSprites/gimmicks/study_bookshelf/gimmick_bookshelf_book_yellow_normal";
-	            colorDeath = "2dupSprites/gimmicks/study_bookshelf/gimmick_bookshelf_book_yellow_angle";
+	            colorAngle = "2dupSprites/gimmicks/study_bookshelf/gimmick_bookshelf_book_yellow_angle";
 	            direction = BOOK_BUTTONS[2];
 	            for(int i = 0; i < buttonObject.Length; i += 1){
     	        	buttonObject[i] = GameObject.Find("GIMMICK_STUDY_BOOKSHELF_BUTTON_Y_" + i.ToString()).GetComponent<Image>();
@@ -85,39 +85,39 @@ public class gimmick_study_bookshelf : MonoBehaviour
 				buttonObject[0].sprite = Resources.Load<Sprite>(colorNormal);
 	            break;
 	        case 1:
-        		buttonObject[2].sprite = Resources.Load<Sprite>(colorDeath);
+        		buttonObject[2].sprite = Resources.Load<Sprite>(colorAngle);
         		buttonObject[1].sprite = Resources.Load<Sprite>(colorNormal);
         		buttonObject[0].sprite = Resources.Load<Sprite>(colorNormal);
 	            break;
 	        case 2:
 	        	buttonObject[2].sprite = Resources.Load<Sprite>(colorNormal);
-	        	buttonObject[1].sprite = Resources.Load<Sprite>(colorDeath);
+	        	buttonObject[1].sprite = Resources.Load<Sprite>(colorAngle);
 	        	buttonObject[0].sprite = Resources.Load<Sprite>(colorNormal);
 	            break;
 	        case 3:
-	        	buttonObject[2].sprite = Resources.Load<Sprite>(colorDeath);
-	        	buttonObject[1].sprite = Resources.Load<Sprite>(colorDeath);
+	        	buttonObject[2].sprite = Resources.Load<Sprite>(colorAngle);
+	        	buttonObject[1].sprite = Resources.Load<Sprite>(colorAngle);
 	        	buttonObject[0].sprite = Resources.Load<Sprite>(colorNormal);
 	            break;
     	    case 4:
 	        	buttonObject[2].sprite = Resources.Load<Sprite>(colorNormal);
 	        	buttonObject[1].sprite = Resources.Load<Sprite>(colorNormal);
-	        	buttonObject[0].sprite = Resources.Load<Sprite>(colorDeath);
+	        	buttonObject[0].sprite = Resources.Load<Sprite>(colorAngle);
 	            break;
 	        case 5:
-	        	buttonObject[2].sprite = Resources.Load<Sprite>(colorDeath);
+	        	buttonObject[2].sprite = Resources.Load<Sprite>(colorAngle);
 	        	buttonObject[1].sprite = Resources.Load<Sprite>(colorNormal);
-	        	buttonObject[0].sprite = Resources.Load<Sprite>(colorDeath);
+	        	buttonObject[0].sprite = Resources.Load<Sprite>(colorAngle);
 	            break;
 	        case 6:
 	        	buttonObject[2].sprite = Resources.Load<Sprite>(colorNormal);
-	        	buttonObject[1].sprite = Resources.Load<Sprite>(colorDeath);
-	        	buttonObject[0].sprite = Resources.Load<Sprite>(colorDeath);
+	        	buttonObject[1].sprite = Resources.Load<Sprite>(colorAngle);
+	        	buttonObject[0].sprite = Resources.Load<Sprite>(colorAngle);
 	            break;
 	        case 7:
-	        	buttonObject[2].sprite = Resources.Load<Sprite>(colorDeath);
-	        	buttonObject[1].sprite = Resources.Load<Sprite>(colorDeath);
-	        	buttonObject[0].sprite = Resources.Load<Sprite>(colorDeath);
+	        	buttonObject[2].sprite = Resources.Load<Sprite>(colorAngle);
+	        	buttonObject[1].sprite = Resources.Load<Sprite>(colorAngle);
+	        	buttonObject[0].sprite = Resources.Load<Sprite>(colorAngle);
 	            break;
 	    }
     }
