@@ -527,7 +527,7 @@ public class CameraWork : MonoBehaviour
     {
         for (int i = 0; i < _cameraCutData.CfgItemSlot.ItemSlotUnit.Length; i++)
         {
-            _UI_ITEMSLOT_BUTTON_SLOTS[i].GetComponent<Image>().sprite = Resources.Load<Sprite>(_cameraCutData.ItemImagePathList[_cameraCutData.CfgItemSlot.ItemSlotUnit[i]].GetValue(0).ToString());
+            _UI_ITEMSLOT_BUTTON_SLOTS[i].GetComponent<Image>().sprite = Resources.Load<Sprite>(_cameraCutData.ItemImagePathList[_cameraCutData.CfgItemSlot.ItemSlotUnit[i]][0]);
             if (i == _cameraCutData.CfgItemSlot.SelectedItem)
             {
                 _UI_ITEMSLOT_BUTTON_SLOTS[i].GetComponent<Image>().color = new Color(0.5f, 0.7f, 0.6f);
@@ -551,15 +551,15 @@ public class CameraWork : MonoBehaviour
             _UI_BUTTON_PAGE_LEFT.SetActive(false);
             _UI_BUTTON_PAGE_RIGHT.SetActive(false);
 
-            _UI_ITEMSLOT_BUTTON_DETAIL.GetComponent<Image>().sprite = Resources.Load<Sprite>(_cameraCutData.ItemImagePathList[argItemName].GetValue(1).ToString());
+            _UI_ITEMSLOT_BUTTON_DETAIL.GetComponent<Image>().sprite = Resources.Load<Sprite>(_cameraCutData.ItemImagePathList[argItemName][1]);
 
             if (Application.systemLanguage == SystemLanguage.Japanese)
             {
-                _UI_ITEMSLOT_TEXT_ONELINE.GetComponent<Text>().text = "<color=#b6a587>" + _cameraCutData.ItemImagePathList[argItemName].GetValue(2).ToString() + "</color>";
+                _UI_ITEMSLOT_TEXT_ONELINE.GetComponent<Text>().text = "<color=#b6a587>" + _cameraCutData.ItemImagePathList[argItemName][2] + "</color>";
             }
             else if (Application.systemLanguage != SystemLanguage.Japanese)
             {
-                _UI_ITEMSLOT_TEXT_ONELINE.GetComponent<Text>().text = "<color=#b6a587>" + _cameraCutData.ItemImagePathList[argItemName].GetValue(3).ToString() + "</color>";
+                _UI_ITEMSLOT_TEXT_ONELINE.GetComponent<Text>().text = "<color=#b6a587>" + _cameraCutData.ItemImagePathList[argItemName][3] + "</color>";
             }
         }
 

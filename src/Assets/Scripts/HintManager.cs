@@ -16,7 +16,7 @@ public class HintManager : MonoBehaviour {
 	void Start () {
         _soundEffect = GameObject.Find("SoundEffectManager").GetComponent<SoundEffectManager>();
         InitializeHintDictionary();
-        HintLanguageJP = ( Application.systemLanguage == SystemLanguage.Japanese ) ? true : false;
+        HintLanguageJP = Application.systemLanguage == SystemLanguage.Japanese;
 
         Canvas_Hint = GameObject.Find("Canvas_Hint");
 

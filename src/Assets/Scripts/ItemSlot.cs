@@ -18,7 +18,7 @@ public class ItemSlot
         bool result = false;
 
         for(int i = 0; i < ItemSlotUnit.Length; i += 1){
-            if((int)ItemSlotUnit[i] == 0){
+            if(ItemSlotUnit[i] == ItemName.None){
                 ItemSlotUnit[i] = argItemName;
                 result = true;
                 break;

@@ -15,7 +15,7 @@ public class MainMenuManager : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
         _soundEffect = GameObject.Find("SoundEffectManager").GetComponent<SoundEffectManager>();
-        GeneralLanguageJP = ( Application.systemLanguage == SystemLanguage.Japanese ) ? true : false;
+        GeneralLanguageJP = Application.systemLanguage == SystemLanguage.Japanese;
 
         Canvas_MainMenu = GameObject.Find("Canvas_MainMenu");
 
