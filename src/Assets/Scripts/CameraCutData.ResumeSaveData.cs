@@ -10,8 +10,8 @@ public partial class CameraCutData : MonoBehaviour
 	{
 		for (int i = 0; i <= 54; i++)
 		{
-			int x = PlayerPrefs.GetInt("SAVE_DATA_FLAG_ACTION" + i, -1);
-			if (x == 1)
+			int savedFlag = PlayerPrefs.GetInt("SAVE_DATA_FLAG_ACTION" + i, -1);
+			if (savedFlag == 1)
 			{
 				ResumeSaveData_EachFlagAction(i);
 			}

@@ -159,8 +159,8 @@ public partial class CameraCutData : MonoBehaviour {
 	//箱庭で指定されたタッチコライダーを有効化し、それ以外を無効化
 	public void SetTouchColliders(int cameraCutIndex){
 		//一度全てのタッチコライダーを無効化
-		foreach(GameObject T in TouchColliderList.Values){
-			T.SetActive(false);
+		foreach(GameObject touchCollider in TouchColliderList.Values){
+			touchCollider.SetActive(false);
 		}
 		//指定されたカメラカットで使用するタッチコライダーを有効化
 		foreach(TouchColliderTagName ColliderName in CameraCutUnits[cameraCutIndex].ColliderList.Keys){
